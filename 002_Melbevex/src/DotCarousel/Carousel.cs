@@ -116,7 +116,7 @@ namespace Melbevex.DotCarousel
       carousel.ItemsSource = pages;
       carousel.ItemTemplate = dataTemplate;
       // Keeps the day label and dot opacity in step with swipes.
-      carousel.PositionSelected += pageChanged;
+      carousel.PositionChanged += (s, e) => pageChanged(s, new SelectedPositionChangedEventArgs(e.CurrentPosition));
 
       Image backgroundImage = new Image()
       {
@@ -198,7 +198,7 @@ namespace Melbevex.DotCarousel
     void dotClicked(object sender) {
       DotButton senderDot = (DotButton)sender;
       int position = senderDot.index;
-      // Setting Position moves the carousel, which in turn raises PositionSelected and updates
+      // Setting Position moves the carousel, which in turn raises PositionChanged and updates
       // dots and label.
       carousel.Position = position;
     }
