@@ -149,7 +149,7 @@ namespace PhoneHost
 		{
 			mainThread.Invoke(() => app.SendSleepAsync()).Wait();
 
-			WaitUntilIdle();
+			SpinWait.SpinUntil(() => mainThread.IsIdle, IdleTimeout);
 		}
 
 		// A page on the screen is platform-enabled, so that its alerts go out.
