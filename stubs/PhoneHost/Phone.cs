@@ -1,7 +1,7 @@
 // Plain stand-in for the phone's Xamarin.Forms platform, screen and touch (no Xamarin.Forms
 // platform runs here), and the program's start. It sets Xamarin.Forms up as a platform would, runs
 // the app on one main thread, prints the visible views of MainPage as text once the app is idle,
-// prints and answers alerts, keeps Application.Properties in PHONE_DATA_DIR and takes commands on
+// prints and answers alerts, keeps Application.Properties in the settings store and takes commands on
 // standard input: tap N, swipe N, sleep, resume, quit.
 using System;
 using System.Collections;
@@ -14,7 +14,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
+using Plugin.Settings;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -44,7 +44,7 @@ namespace PhoneHost
 
 			DependencyService.Register<ISystemResourcesProvider, SystemResources>();
 
-			DependencyService.Register<IDeserializer, PropertiesFile>();
+			DependencyService.Register<IDeserializer, PropertiesStore>();
 
 			MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, ShowAlert);
 		}
@@ -390,39 +390,20 @@ namespace PhoneHost
 	}
 
 	/// <summary>
-	/// Application.Properties, kept as JSON in properties.json in the phone's app storage.
+	/// Application.Properties, kept under one key of the phone's settings store.
 	/// </summary>
-	internal class PropertiesFile : IDeserializer
+	internal class PropertiesStore : IDeserializer
 	{
-		private static string FilePath
-		{
-			get
-			{
-				var folder = Environment.GetEnvironmentVariable("PHONE_DATA_DIR");
-
-				if (String.IsNullOrEmpty(folder))
-				{
-					folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Melbevex");
-				}
-
-				return Path.Combine(folder, "properties.json");
-			}
-		}
+		private const string PropertiesKey = "applicationProperties";
 
 		public Task<IDictionary<string, object>> DeserializePropertiesAsync()
 		{
-			IDictionary<string, object> properties = File.Exists(FilePath)
-				? JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(FilePath))
-				: new Dictionary<string, object>();
-
-			return Task.FromResult(properties);
+			return Task.FromResult<IDictionary<string, object>>(CrossSettings.Current.GetValueOrDefault(PropertiesKey, new Dictionary<string, object>()));
 		}
 
 		public Task SerializePropertiesAsync(IDictionary<string, object> properties)
 		{
-			Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-
-			File.WriteAllText(FilePath, JsonConvert.SerializeObject(properties));
+			CrossSettings.Current.AddOrUpdateValue(PropertiesKey, properties);
 
 			return Task.FromResult(true);
 		}
