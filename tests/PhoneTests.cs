@@ -49,7 +49,7 @@ namespace Melbevex.Tests
 		}
 
 		[Fact]
-		public void FiveTapsOnTheGreetingTurnDebugOnUntilTurnedOff()
+		public void FiveTapsOnTheGreetingTurnDebugOnAcrossRestarts()
 		{
 			using (var session = new PhoneSession(""))
 			{
