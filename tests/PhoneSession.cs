@@ -57,6 +57,8 @@ namespace Melbevex.Tests
 
 			var server = new ForecastServer.ForecastServer(file, 0);
 
+			File.Delete(file);
+
 			servers.Add(server);
 
 			Environment.SetEnvironmentVariable("FORECAST_API_URL", server.BaseAddress);

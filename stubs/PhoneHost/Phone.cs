@@ -187,7 +187,7 @@ namespace PhoneHost
 				return false;
 			}
 
-			return element is ActivityIndicator || element.LogicalChildren.Any(HasVisibleSpinner) || (element is ContentPage && HasVisibleSpinner(((ContentPage)element).Content));
+			return element is ActivityIndicator || element.LogicalChildren.Any(HasVisibleSpinner);
 		}
 
 		private void PrintScreen()
