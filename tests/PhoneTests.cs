@@ -112,11 +112,35 @@ namespace Melbevex.Tests
 
 				var screen = phone.Screen();
 
+				phone.Command("sleep");
+
+				Settings.LastWeatherDateTime = System.DateTime.Now.AddHours(-2);
+
+				System.Environment.SetEnvironmentVariable("GEOLOCATOR_POSITION", "");
+
+				phone.Command("resume");
+
+				phone.WaitUntilIdle();
+
+				var error = phone.Screen();
+
+				System.Environment.SetEnvironmentVariable("GEOLOCATOR_POSITION", "45.5,-73.6");
+
+				phone.Command("tap 2");
+
+				phone.WaitUntilIdle();
+
+				var retried = phone.Screen();
+
 				phone.Command("quit");
 
 				Assert.Contains("carousel page 1 of 4:", screen);
 
 				Assert.Contains("label: 3°\n", screen);
+
+				Assert.Contains("[1] label: Câlisse, allume ton GPS\n[2] image reload.png\n", error);
+
+				Assert.Contains("carousel page 1 of 4:", retried);
 			}
 		}
 	}

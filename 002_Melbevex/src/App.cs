@@ -26,6 +26,8 @@ namespace Melbevex
 
 		ActivityIndicator activityIndicator;
 
+		Page defaultPage;
+
 		private Random rnd;
 
 		private int NumberOfLabelImageTaps = 0;
@@ -35,7 +37,7 @@ namespace Melbevex
 		public App()
 		{	
 			// The root page of your application
-			MainPage = GetDefaultPage ();
+			MainPage = defaultPage = GetDefaultPage ();
 
 			// Set DebugEnabled if needed
 			if (Properties.ContainsKey(debugEnabledProperty))
@@ -557,11 +559,13 @@ namespace Melbevex
 		}
 
 		/// <summary>
-		/// Shows the user-facing error, and the raw message too when debug is on, then reveals the
-		/// reload button.
+		/// Shows the user-facing error on the default page, brought back over a carousel that a stale
+		/// resume left showing, and the raw message too when debug is on, then reveals the reload button.
 		/// </summary>
 		private void ForecastUnavailable(object sender, ForecastEventArgs e)
 		{
+			MainPage = defaultPage;
+
 			label.Text = e.ErrorString;
 
 			if(HelpersPropertiesAndMethods.DebugEnabled)
@@ -576,6 +580,8 @@ namespace Melbevex
 
 		private void GpsUnavailable(object sender, GpsEventArgs e)
 		{
+			MainPage = defaultPage;
+
 			label.Text = e.ErrorString;
 
 			if(HelpersPropertiesAndMethods.DebugEnabled)
