@@ -30,7 +30,7 @@ namespace Melbevex
 
 		private Random rnd;
 
-		private int NumberOfLabelImageTaps = 0;
+		private int NumberOfLabelTaps = 0;
 
 		private ObservableCollection<Melbevex.Classes.CarouselContent> pages;
 
@@ -167,19 +167,19 @@ namespace Melbevex
 
 			var labelTapGestureRecognizer = new TapGestureRecognizer();
 			labelTapGestureRecognizer.Tapped += (s, e) => {
-				this.NumberOfLabelImageTaps++;
+				this.NumberOfLabelTaps++;
 
-				HelpersPropertiesAndMethods.Debug(String.Format("Label tapped {0} times", this.NumberOfLabelImageTaps));
+				HelpersPropertiesAndMethods.Debug(String.Format("Label tapped {0} times", this.NumberOfLabelTaps));
 
 				// Five taps toggle debug mode and reset the count, so the next toggle also needs
 				// five taps.
-				if(this.NumberOfLabelImageTaps >= 5)
+				if(this.NumberOfLabelTaps >= 5)
 				{
 					HelpersPropertiesAndMethods.DebugEnabled = !HelpersPropertiesAndMethods.DebugEnabled;
 
 					HelpersPropertiesAndMethods.ShowDebugDialog();
 
-					this.NumberOfLabelImageTaps = 0;
+					this.NumberOfLabelTaps = 0;
 				}
 			};
 			label.GestureRecognizers.Add(labelTapGestureRecognizer);
@@ -289,11 +289,11 @@ namespace Melbevex
 		private void RefreshWeather()
 		{
 			// Did get a forecast in the last hour already ?
-			var xOldForecastIsValid = fio.OldForecastIsValid();
+			var oldForecastIsValid = fio.OldForecastIsValid();
 
-			HelpersPropertiesAndMethods.Debug(String.Format("OldForecastIsValid: {0}", xOldForecastIsValid));
+			HelpersPropertiesAndMethods.Debug(String.Format("OldForecastIsValid: {0}", oldForecastIsValid));
 
-			if (xOldForecastIsValid) 
+			if (oldForecastIsValid) 
 			{
 				// OldForecastIsValid has just loaded fio.result from settings.
 				ForecastChanged(this, new ForecastEventArgs(fio.result));
@@ -539,13 +539,13 @@ namespace Melbevex
 				}
 
 				// "partly-cloudy-day" becomes the image file "partlycloudyday.png".
-				string icon2 = icon.Replace ("-", string.Empty);
+				string imageName = icon.Replace ("-", string.Empty);
 
-				HelpersPropertiesAndMethods.Debug (String.Format ("icon2: {0}", icon2));
+				HelpersPropertiesAndMethods.Debug (String.Format ("imageName: {0}", imageName));
 
 				var newPage = new Melbevex.Classes.CarouselContent 
 					{
-						WeatherImageSource = ImageSource.FromFile(String.Format("{0}.png", icon2)),
+						WeatherImageSource = ImageSource.FromFile(String.Format("{0}.png", imageName)),
 						Sentence = FormatThisString(weatherSentence.Sentence, weatherSentence.AccentedWordNumber),
 						ExtraSentence = extraSentence,
 						Temperature = currentTemp,

@@ -57,9 +57,9 @@ namespace Melbevex
 				{
 					// A cache that fails to deserialize raises ForecastUnavailable as well as
 					// returning false.
-					var errorString2 = "C'est quoi ce téléphone de marde là, pas capable de rien faire câlisse...";
+					var errorString = "C'est quoi ce téléphone de marde là, pas capable de rien faire câlisse...";
 
-					OnForecastUnavailable(new ForecastEventArgs(errorString2, ex.Message));
+					OnForecastUnavailable(new ForecastEventArgs(errorString, ex.Message));
 
 					return false;
 				}
