@@ -503,7 +503,7 @@ namespace Melbevex
 
 				var randomSentence = rnd.Next (numberOfSentences);
 
-				var weatherSentence = (WeatherSentenceStructure)selectedSentences.GetValue (randomSentence);
+				var weatherSentence = selectedSentences [randomSentence];
 
 				HelpersPropertiesAndMethods.Debug (String.Format ("Sentence: {0}", weatherSentence.Sentence));
 
@@ -535,7 +535,7 @@ namespace Melbevex
 
 					randomSentence = rnd.Next (numberOfSentences);
 
-					extraSentence = (string)extraSentences.GetValue (randomSentence);
+					extraSentence = extraSentences [randomSentence];
 				}
 
 				// "partly-cloudy-day" becomes the image file "partlycloudyday.png".

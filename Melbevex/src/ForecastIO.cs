@@ -143,7 +143,7 @@ namespace Melbevex
 					// the two events.
 					if (this.result == null) 
 					{
-						var errorString = ("As-tu un modem 54k ou quoi? Pas capable de trouver la météo sur internet...");
+						var errorString = "As-tu un modem 54k ou quoi? Pas capable de trouver la météo sur internet...";
 
 						this.OnForecastUnavailable(new ForecastEventArgs(errorString, "La réponse est null"));
 
